@@ -73,9 +73,9 @@ namespace AdjustSdk {
         {
             TrackToken("YOUR_TUTORIAL_FINISHED_EVENT_TOKEN");
         }
-        public static void TrackInAppPurchase(String transaction, float p, String c)
+        public static void TrackInAppPurchase(String transaction, float revenue, String currency)
         {
-            TrackToken("YOUR_INAPP_PURCHASE_EVENT_TOKEN", p, c, transaction); 
+            TrackToken("YOUR_INAPP_PURCHASE_EVENT_TOKEN", revenue, currency, transaction); 
         }
     }
 }
