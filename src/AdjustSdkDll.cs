@@ -58,15 +58,15 @@ namespace AdjustSdk {
         {
             if (Enabled)
             {
-                AdjustEvent adEvent = new AdjustEvent(token);
+                AdjustEvent adjustEvent = new AdjustEvent(token);
                 if (currency != null)
                 {
                     // Revenue and order id are attached only when a currency is given, so a call
                     // with revenue but a null currency sends a plain event.
-                    adEvent.SetRevenue(revenue, currency);
-                    adEvent.SetOrderId(transactionid);
+                    adjustEvent.SetRevenue(revenue, currency);
+                    adjustEvent.SetOrderId(transactionid);
                 }
-                Adjust.TrackEvent(adEvent);
+                Adjust.TrackEvent(adjustEvent);
             }
         }
         public static void TrackTutorialFinished()
